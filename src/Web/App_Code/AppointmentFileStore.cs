@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using hospital.Content;
 using hospital.Models;
 
 namespace hospital.App_Code

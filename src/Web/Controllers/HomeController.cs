@@ -4,7 +4,6 @@ using Microsoft.AspNetCore.Mvc;
 using hospital.Models;
 using Microsoft.AspNetCore.Http;
 using hospital.Models.ViewModels;
-using hospital.HospitalContent;
 using hospital.App_Code;
 
 namespace hospital.Controllers

@@ -1,0 +1,6 @@
+namespace hospital
+{
+    public class About : System.Windows.Forms.Form
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace hospital
+{
+    public class DataInit : System.Windows.Forms.Form
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace hospital
+{
+    public class DepartmentSetup : System.Windows.Forms.Form
+    {
+    }
+}

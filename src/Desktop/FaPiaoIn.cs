@@ -1,0 +1,7 @@
+namespace hospital
+{
+    public class FaPiaoIn : System.Windows.Forms.UserControl
+    {
+        public static string FAPIAOKIND;
+    }
+}

@@ -1,0 +1,6 @@
+namespace hospital
+{
+    public class KeShi : System.Windows.Forms.Form
+    {
+    }
+}

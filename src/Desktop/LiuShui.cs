@@ -1,0 +1,6 @@
+namespace hospital
+{
+    public class LiuShui : System.Windows.Forms.UserControl
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace hospital
+{
+    public class MenZhenShouFei : System.Windows.Forms.UserControl
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace hospital
+{
+    public class MenZhenXiangQing : System.Windows.Forms.UserControl
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace hospital
+{
+    public class PWD : System.Windows.Forms.UserControl
+    {
+    }
+}

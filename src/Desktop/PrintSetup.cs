@@ -1,0 +1,6 @@
+namespace hospital
+{
+    public class PrintSetup : System.Windows.Forms.Form
+    {
+    }
+}

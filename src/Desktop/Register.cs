@@ -1,0 +1,6 @@
+namespace hospital
+{
+    public class Register : System.Windows.Forms.Form
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace hospital
+{
+    public class UserManage : System.Windows.Forms.UserControl
+    {
+    }
+}

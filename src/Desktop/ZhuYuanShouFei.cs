@@ -1,0 +1,6 @@
+namespace hospital
+{
+    public class ZhuYuanShouFei : System.Windows.Forms.UserControl
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace hospital
+{
+    public class ZhuYuanXiangQing : System.Windows.Forms.UserControl
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace hospital
+{
+    public class ZuoFei : System.Windows.Forms.Form
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace hospital.Models.ViewModels
+{
+    public class ErrorViewModel
+    {
+        public string RequestId { get; set; }
+    }
+}

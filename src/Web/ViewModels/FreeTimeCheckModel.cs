@@ -1,0 +1,10 @@
+using System;
+
+namespace hospital.ViewModels
+{
+    public class FreeTimeCheckModel
+    {
+        public int DoctorId { get; set; }
+        public DateTime DateTimeOfApp { get; set; }
+    }
+}
