@@ -1669,7 +1669,7 @@ namespace hospital
 		{
 			// This is a relative path, resolved against the current working directory. The shell
 			// opens it with the viewer registered for .chm files.
-			System.Diagnostics.Process.Start("help.chm ");
+			System.Diagnostics.Process.Start("help.chm");
 		}
 	}
 }

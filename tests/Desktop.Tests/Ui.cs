@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
+using Mono.Data.Sqlite;
+
+namespace hospital.Tests
+{
+    /// <summary>Drives the real forms: a fresh hospital.mdb, controls by name, handlers, message boxes.</summary>
+    static class Ui
+    {
+        // The same path that CUntily.DBOpen builds.
+        static readonly string Db = AppDomain.CurrentDomain.BaseDirectory + "hospital.mdb";
+
+        public static void FreshDb()
+        {
+            File.Delete(Db);
+            Scalar(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hospital.sql")));
+        }
+
+        public static object Scalar(string sql)
+        {
+            using (var connection = new SqliteConnection("Data Source=" + Db + ";Version=3"))
+            {
+                connection.Open();
+                using (var command = new SqliteCommand(sql, connection))
+                    return command.ExecuteScalar();
+            }
+        }
+
+        /// <summary>Shows a form, or a panel on a form, so that its Load runs.</summary>
+        public static T Open<T>(T control) where T : Control
+        {
+            Form form = control as Form ?? new Form();
+            if (form != (Control)control)
+                form.Controls.Add(control);
+            form.Show();
+            Application.DoEvents();
+            return control;
+        }
+
+        public static T Get<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Runs a private event handler such as OK_Click.</summary>
+        public static void Call(object target, string handler)
+        {
+            try
+            {
+                target.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(target, new object[] { null, EventArgs.Empty });
+            }
+            catch (TargetInvocationException e)
+            {
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+            }
+        }
+
+        /// <summary>Answers every message box that the action shows; returns their texts.</summary>
+        public static List<string> Answer(DialogResult answer, Action action)
+        {
+            var texts = new List<string>();
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                    {
+                        texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                        box.DialogResult = answer;
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return texts;
+        }
+    }
+}
