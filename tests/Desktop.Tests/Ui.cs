@@ -61,6 +61,26 @@ namespace hospital.Tests
             }
         }
 
+        /// <summary>Picks the file name in the save dialog that the action shows.</summary>
+        public static void SaveAs(string path, Action action)
+        {
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                    if (form == null)
+                        return;
+                    timer.Stop();
+                    object dialog = form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    ((Control)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = path;
+                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                };
+                timer.Start();
+                action();
+            }
+        }
+
         /// <summary>Answers every message box that the action shows; returns their texts.</summary>
         public static List<string> Answer(DialogResult answer, Action action)
         {

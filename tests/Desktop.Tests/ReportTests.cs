@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace hospital.Tests
+{
+    /// <summary>发票使用情况统计表 and the Excel reports, over issued, voided and unused invoices of both kinds.</summary>
+    public class ReportTests : IDisposable
+    {
+        readonly string home = Environment.CurrentDirectory;
+        readonly string work = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+
+        public ReportTests()
+        {
+            Ui.FreshDb();
+            string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            Ui.Scalar("INSERT INTO Invoice (InvoiceKind, InvoiceDaiMa, InvoiceNumber, InvoiceState, InDate, NoDate) VALUES " +
+                $"(0,'113010','00000001',1,'{now}',NULL),(0,'113010','00000002',3,'{now}','{now}'),(0,'113010','00000003',0,'{now}',NULL)," +
+                $"(1,'113020','00000001',1,'{now}',NULL),(1,'113020','00000002',0,'2000-01-01 08:00:00',NULL);" +
+                $"INSERT INTO MenZhenContent (MenZhenID, InvoiceID, HuanZheName, OutDate, HeJi, UserRealName) VALUES (1,1,'张三','{now}',12.5,'管理员');" +
+                $"INSERT INTO ZhuYuanContent (ZhuYuanID, InvoiceID, HuanZheName, OutDate, HeJi, UserRealName) VALUES (1,4,'李四','{now}',100,'管理员');");
+            Directory.CreateDirectory(work);
+            Environment.CurrentDirectory = work;
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = home;
+            Directory.Delete(work, true);
+        }
+
+        static void Range(Control screen)
+        {
+            Ui.Get<DateTimePicker>(screen, "StartDate").Value = DateTime.Today.AddDays(-1);
+            Ui.Get<DateTimePicker>(screen, "EndDate").Value = DateTime.Today.AddDays(1);
+        }
+
+        static string[] Sheet(string name)
+        {
+            return File.ReadAllLines(Path.Combine("excel", name + ".txt"));
+        }
+
+        [Fact]
+        public void StatisticsFillTheSixRowsAndTheirReport()
+        {
+            InvoiceMingXi screen = Ui.Open(new InvoiceMingXi());
+            Range(screen);
+            Ui.Call(screen, "Find_Click");
+            var grid = Ui.Get<DataGridView>(screen, "dataGridView1");
+            Assert.Equal(new[] { "上期结余 0 1 1", "购进数量 3 1 4", "使用数量 1 1 2", "开据金额 12.50 100.00 112.50", "作废数量 1 0 1", "结余数量 1 1 2" },
+                grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))));
+
+            Ui.Answer(DialogResult.Yes, () => Ui.Call(screen, "MakeReport_Click"));
+            Assert.Equal("使用发票金额\t12.50\t100.00\t112.50\t", Sheet("Sheet1")[6]);
+        }
+
+        [Fact]
+        public void ComprehensiveReportFillsThreeSheets()
+        {
+            ReportData form = Ui.Open(new ReportData());
+            Range(form);
+            Ui.Answer(DialogResult.Yes, () => Ui.Call(form, "MakeReport_Click"));
+            string[] menZhen = Sheet("门诊发票使用情况明细表");
+            Assert.Equal("门诊发票\t113010\t00000001\t12.50\t" + DateTime.Today.ToString("yyyy-MM-dd") + "\t管理员\t", menZhen[3]);
+            Assert.Equal("门诊发票\t113010\t00000002\t0.00\t" + DateTime.Today.ToString("yyyy-MM-dd") + "\t\t作废", menZhen[4]);
+            Assert.StartsWith("合计： 共有 2 张发票  开据张数：1   作废张数：1", menZhen[5]);
+            Assert.Equal(5, Sheet("住院发票使用情况明细表").Length);
+            Assert.Equal("剩余发票数量\t1\t1\t2\t", Sheet("发票使用情况统计表")[8]);
+        }
+
+        [Fact]
+        public void NoAnswerMakesNoReport()
+        {
+            ReportData form = Ui.Open(new ReportData());
+            Ui.Answer(DialogResult.No, () => Ui.Call(form, "MakeReport_Click"));
+            Assert.False(Directory.Exists("excel"));
+        }
+    }
+}
