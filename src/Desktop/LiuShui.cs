@@ -1,6 +1,121 @@
+using System;
+using System.Data.OleDb;
+using System.Windows.Forms;
+
 namespace hospital
 {
+    /// <summary>
+    /// 发票开据明细表：两日期之间（含首尾两天）开据的发票，及其张数和金额合计。
+    /// </summary>
     public class LiuShui : System.Windows.Forms.UserControl
     {
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.DateTimePicker StartDate;
+        private System.Windows.Forms.DateTimePicker EndDate;
+        private System.Windows.Forms.Button Find;
+        private System.Windows.Forms.Label Count;
+        private System.Windows.Forms.Label Sum;
+        private System.Windows.Forms.DataGridView dataGridView1;
+
+        public LiuShui()
+        {
+            InitializeComponent();
+            this.Dock = DockStyle.Fill;
+        }
+
+        private void Find_Click(object sender, EventArgs e)
+        {
+            CUntily cu = new CUntily();
+            dataGridView1.Rows.Clear();
+            cu.DBOpen();
+            OleDbCommand DBCOmmand = new OleDbCommand("SELECT iif(InvoiceKind=0,'门诊','住院'),InvoiceDaiMa,InvoiceNumber,HuanZheName,HeJi,OutDate,UserRealName from LiuShui where Mid(OutDate,1,10)>=? and Mid(OutDate,1,10)<=? order by OutDate", cu.DBConnection);
+            DBCOmmand.Parameters.AddWithValue("?", StartDate.Value.ToString("yyyy-MM-dd"));
+            DBCOmmand.Parameters.AddWithValue("?", EndDate.Value.ToString("yyyy-MM-dd"));
+            OleDbDataReader DBReader = DBCOmmand.ExecuteReader();
+            double jine = 0;
+            while (DBReader.Read())
+            {
+                int i = dataGridView1.Rows.Add();
+                for (int j = 0; j < DBReader.FieldCount; j++)
+                    dataGridView1.Rows[i].Cells[j].Value = DBReader.GetValue(j).ToString().Trim();
+                jine += DBReader.GetDouble(4);
+            }
+            DBReader.Close();
+            cu.DBClose();
+            Count.Text = "发票张数：" + dataGridView1.Rows.Count;
+            Sum.Text = "合计金额：" + jine.ToString("f2");
+        }
+
+        private void InitializeComponent()
+        {
+            this.label6 = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.StartDate = new System.Windows.Forms.DateTimePicker();
+            this.EndDate = new System.Windows.Forms.DateTimePicker();
+            this.Find = new System.Windows.Forms.Button();
+            this.Count = new System.Windows.Forms.Label();
+            this.Sum = new System.Windows.Forms.Label();
+            this.dataGridView1 = new System.Windows.Forms.DataGridView();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
+            this.SuspendLayout();
+            this.label6.BackColor = System.Drawing.SystemColors.ActiveCaption;
+            this.label6.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.label6.Dock = System.Windows.Forms.DockStyle.Top;
+            this.label6.Size = new System.Drawing.Size(736, 23);
+            this.label6.Text = "发票开据明细表";
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(20, 45);
+            this.label1.Text = "起始日期：";
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(210, 45);
+            this.label2.Text = "结束日期：";
+            this.StartDate.Location = new System.Drawing.Point(85, 41);
+            this.StartDate.Name = "StartDate";
+            this.StartDate.Size = new System.Drawing.Size(111, 21);
+            this.EndDate.Location = new System.Drawing.Point(275, 41);
+            this.EndDate.Name = "EndDate";
+            this.EndDate.Size = new System.Drawing.Size(111, 21);
+            this.Find.Location = new System.Drawing.Point(400, 40);
+            this.Find.Name = "Find";
+            this.Find.Size = new System.Drawing.Size(75, 23);
+            this.Find.Text = "查询";
+            this.Find.Click += new System.EventHandler(this.Find_Click);
+            this.Count.AutoSize = true;
+            this.Count.Location = new System.Drawing.Point(20, 75);
+            this.Count.Name = "Count";
+            this.Count.Text = "发票张数：0";
+            this.Sum.AutoSize = true;
+            this.Sum.Location = new System.Drawing.Point(210, 75);
+            this.Sum.Name = "Sum";
+            this.Sum.Text = "合计金额：0.00";
+            this.dataGridView1.AllowUserToAddRows = false;
+            this.dataGridView1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.dataGridView1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dataGridView1.Location = new System.Drawing.Point(20, 100);
+            this.dataGridView1.Name = "dataGridView1";
+            this.dataGridView1.ReadOnly = true;
+            this.dataGridView1.Size = new System.Drawing.Size(696, 460);
+            foreach (string h in new string[] { "类别", "发票代码", "发票号码", "患者姓名", "金额", "开据时间", "收款人" })
+                this.dataGridView1.Columns.Add(h, h);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.dataGridView1);
+            this.Controls.Add(this.label6);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.StartDate);
+            this.Controls.Add(this.EndDate);
+            this.Controls.Add(this.Find);
+            this.Controls.Add(this.Count);
+            this.Controls.Add(this.Sum);
+            this.Name = "LiuShui";
+            this.Size = new System.Drawing.Size(736, 580);
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
     }
 }

@@ -135,7 +135,7 @@ namespace hospital.Controllers
                         // client still gets success.
                         if (!FileStore.IsValid)
                         {
-                            _logger.LogDebug("Error in file creation {Id}", appointment.Id.ToString());
+                            _logger.LogDebug("Error in file creation {Id}", newAppointment.Id.ToString());
                         }
                         _logger.LogDebug("Appointment {message}, {doctorid}, {Id}, {login} is repeated", newAppointment.Message, newAppointment.DoctorId, newAppointment.Id, newAppointment.UserLogin);
                         return buildJsonResponse(Ok(), false);

@@ -30,7 +30,7 @@ namespace hospital.Controllers
         [HttpPost]
         public IActionResult GetDoctors([FromBody] int? SpecialityId){
             List<Doctor> doctors;
-            if(!ModelState.IsValid){
+            if(!ModelState.IsValid || SpecialityId == null){
                 doctors = db.Doctors.ToList();
             }else{
                 doctors = db.Doctors.Where(d => d.SpecialityId == SpecialityId).ToList();
