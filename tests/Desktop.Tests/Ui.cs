@@ -47,13 +47,15 @@ namespace hospital.Tests
             return (T)root.Controls.Find(name, true).Single();
         }
 
-        /// <summary>Runs a private event handler such as OK_Click.</summary>
+        /// <summary>Runs a private event handler such as OK_Click, of the screen or of its base class.</summary>
         public static void Call(object target, string handler)
         {
+            Type type = target.GetType();
+            while (type.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance) == null)
+                type = type.BaseType;
             try
             {
-                target.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(target, new object[] { null, EventArgs.Empty });
+                type.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { null, EventArgs.Empty });
             }
             catch (TargetInvocationException e)
             {
