@@ -379,7 +379,7 @@ namespace hospital
             DBClose();
             return st;
         }
-        public void FillDataGrid(string cmdText, DataGridView dataGridView)
+        public void FillDataGrid(string cmdText, DataGridView dataGridView, params object[] values)
         {
 
             try
@@ -387,6 +387,8 @@ namespace hospital
                 dataGridView.Rows.Clear();
                 DBOpen();
                 OleDbCommand DBCOmmand = new OleDbCommand(cmdText, DBConnection);
+                foreach (object value in values)
+                    DBCOmmand.Parameters.AddWithValue("?", value);
                 OleDbDataReader DBReader = DBCOmmand.ExecuteReader();
                 int i = 0;
 

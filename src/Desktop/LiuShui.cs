@@ -1,5 +1,4 @@
 using System;
-using System.Data.OleDb;
 using System.Windows.Forms;
 
 namespace hospital
@@ -27,23 +26,11 @@ namespace hospital
 
         private void Find_Click(object sender, EventArgs e)
         {
-            CUntily cu = new CUntily();
-            dataGridView1.Rows.Clear();
-            cu.DBOpen();
-            OleDbCommand DBCOmmand = new OleDbCommand("SELECT iif(InvoiceKind=0,'门诊','住院'),InvoiceDaiMa,InvoiceNumber,HuanZheName,HeJi,OutDate,UserRealName from LiuShui where Mid(OutDate,1,10)>=? and Mid(OutDate,1,10)<=? order by OutDate", cu.DBConnection);
-            DBCOmmand.Parameters.AddWithValue("?", StartDate.Value.ToString("yyyy-MM-dd"));
-            DBCOmmand.Parameters.AddWithValue("?", EndDate.Value.ToString("yyyy-MM-dd"));
-            OleDbDataReader DBReader = DBCOmmand.ExecuteReader();
+            new CUntily().FillDataGrid("SELECT iif(InvoiceKind=0,'门诊','住院'),InvoiceDaiMa,InvoiceNumber,HuanZheName,HeJi,OutDate,UserRealName from LiuShui where Mid(OutDate,1,10)>=? and Mid(OutDate,1,10)<=? order by OutDate",
+                dataGridView1, StartDate.Value.ToString("yyyy-MM-dd"), EndDate.Value.ToString("yyyy-MM-dd"));
             double jine = 0;
-            while (DBReader.Read())
-            {
-                int i = dataGridView1.Rows.Add();
-                for (int j = 0; j < DBReader.FieldCount; j++)
-                    dataGridView1.Rows[i].Cells[j].Value = DBReader.GetValue(j).ToString().Trim();
-                jine += DBReader.GetDouble(4);
-            }
-            DBReader.Close();
-            cu.DBClose();
+            foreach (DataGridViewRow row in dataGridView1.Rows)
+                jine += Convert.ToDouble(row.Cells[4].Value);
             Count.Text = "发票张数：" + dataGridView1.Rows.Count;
             Sum.Text = "合计金额：" + jine.ToString("f2");
         }
