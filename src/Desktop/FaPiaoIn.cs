@@ -58,7 +58,7 @@ namespace hospital
                     return;
                 }
             }
-            string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            string now = DateTime.Now.ToString("yyyy-MM-dd");
             cu.DBOpen();
             for (int k = 0; k < count; k++)
             {

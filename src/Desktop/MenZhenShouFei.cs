@@ -37,7 +37,7 @@ namespace hospital
 
         protected override object[] Values(int id, double[] fee, double sum)
         {
-            return new object[] { id, InvoiceID, HuanZheName.Text.Trim(), KeShiName.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), fee,
+            return new object[] { id, InvoiceID, HuanZheName.Text.Trim(), KeShiName.Text.Trim(), DateTime.Now.ToString("yyyy-MM-dd"), fee,
                 sum, FuHeRen.Text.Trim(), UserRealName.Text, HeDuiName.Text.Trim(), HeDuiNumber.Text.Trim(), HeDuiContent.Text.Trim() };
         }
 

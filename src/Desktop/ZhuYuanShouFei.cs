@@ -60,7 +60,7 @@ namespace hospital
 
         protected override object[] Values(int id, double[] fee, double sum)
         {
-            return new object[] { id, InvoiceID, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), HuanZheName.Text.Trim(), Sex.Text, KeShiName.Text.Trim(), ZhuYuanNumber.Text.Trim(),
+            return new object[] { id, InvoiceID, DateTime.Now.ToString("yyyy-MM-dd"), HuanZheName.Text.Trim(), Sex.Text, KeShiName.Text.Trim(), ZhuYuanNumber.Text.Trim(),
                 StartDate.Value.ToString("yyyy-MM-dd"), EndDate.Value.ToString("yyyy-MM-dd"), jitian, fee, sum, yujiao, FuHeRen.Text.Trim(), UserRealName.Text };
         }
 

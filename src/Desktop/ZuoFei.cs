@@ -39,7 +39,7 @@ namespace hospital
                 return;
             cu.DBOpen();
             OleDbCommand DBCOmmand = new OleDbCommand("UPDATE Invoice SET InvoiceState=3,NoDate=? where InvoiceDaiMa=? and InvoiceNumber=?", cu.DBConnection);
-            DBCOmmand.Parameters.AddWithValue("?", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            DBCOmmand.Parameters.AddWithValue("?", DateTime.Now.ToString("yyyy-MM-dd"));
             DBCOmmand.Parameters.AddWithValue("?", DaiMa.Text.Trim());
             DBCOmmand.Parameters.AddWithValue("?", Number.Text.Trim());
             DBCOmmand.ExecuteNonQuery();

@@ -14,13 +14,18 @@ namespace hospital.Tests
 
         public ReportTests()
         {
+            // The invoices go in, out and void through the program's own screens, so that they carry the dates those screens store.
             Ui.FreshDb();
-            string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-            Ui.Scalar("INSERT INTO Invoice (InvoiceKind, InvoiceDaiMa, InvoiceNumber, InvoiceState, InDate, NoDate) VALUES " +
-                $"(0,'113010','00000001',1,'{now}',NULL),(0,'113010','00000002',3,'{now}','{now}'),(0,'113010','00000003',0,'{now}',NULL)," +
-                $"(1,'113020','00000001',1,'{now}',NULL),(1,'113020','00000002',0,'2000-01-01 08:00:00',NULL);" +
-                $"INSERT INTO MenZhenContent (MenZhenID, InvoiceID, HuanZheName, OutDate, HeJi, UserRealName) VALUES (1,1,'张三','{now}',12.5,'管理员');" +
-                $"INSERT INTO ZhuYuanContent (ZhuYuanID, InvoiceID, HuanZheName, OutDate, HeJi, UserRealName) VALUES (1,4,'李四','{now}',100,'管理员');");
+            MainForm.USERNAME = "admin";
+            StockIn("0", "113010", "3");
+            StockIn("1", "113020", "1");
+            Ui.Scalar("INSERT INTO Invoice (InvoiceKind, InvoiceDaiMa, InvoiceNumber, InvoiceState, InDate) VALUES (1,'113020','00000002',0,'2000-01-01')");
+            Issue(new MenZhenShouFei(), "12.5");
+            Issue(new ZhuYuanShouFei(), "100");
+            ZuoFei zuoFei = Ui.Open(new ZuoFei());
+            Ui.Get<TextBox>(zuoFei, "DaiMa").Text = "113010";
+            Ui.Get<TextBox>(zuoFei, "Number").Text = "00000002";
+            Ui.Answer(DialogResult.Yes, () => Ui.Call(zuoFei, "OK_Click"));
             Directory.CreateDirectory(work);
             Environment.CurrentDirectory = work;
         }
@@ -31,10 +36,29 @@ namespace hospital.Tests
             Directory.Delete(work, true);
         }
 
+        static void StockIn(string kind, string daiMa, string count)
+        {
+            FaPiaoIn.FAPIAOKIND = kind;
+            FaPiaoIn panel = Ui.Open(new FaPiaoIn());
+            Ui.Get<TextBox>(panel, "DaiMa").Text = daiMa;
+            Ui.Get<TextBox>(panel, "StartNumber").Text = "1";
+            Ui.Get<TextBox>(panel, "Count").Text = count;
+            Ui.Answer(DialogResult.OK, () => Ui.Call(panel, "OK_Click"));
+        }
+
+        static void Issue(UserControl panel, string xiYao)
+        {
+            Ui.Open(panel);
+            Ui.Get<TextBox>(panel, "HuanZheName").Text = "张三";
+            Ui.Get<TextBox>(panel, "XiYao").Text = xiYao;
+            Ui.Answer(DialogResult.OK, () => Ui.Call(panel, "Save_Click"));
+        }
+
+        /// <summary>From yesterday to today: the end day's own invoices count.</summary>
         static void Range(Control screen)
         {
             Ui.Get<DateTimePicker>(screen, "StartDate").Value = DateTime.Today.AddDays(-1);
-            Ui.Get<DateTimePicker>(screen, "EndDate").Value = DateTime.Today.AddDays(1);
+            Ui.Get<DateTimePicker>(screen, "EndDate").Value = DateTime.Today;
         }
 
         static string[] Sheet(string name)
