@@ -11,21 +11,10 @@ namespace hospital.Tests
             MainForm.USERNAME = "admin";
         }
 
-        static FaPiaoIn StockIn(string first, string count, params string[] expected)
-        {
-            FaPiaoIn.FAPIAOKIND = "0";
-            FaPiaoIn panel = Ui.Open(new FaPiaoIn());
-            Ui.Get<TextBox>(panel, "DaiMa").Text = "113010";
-            Ui.Get<TextBox>(panel, "StartNumber").Text = first;
-            Ui.Get<TextBox>(panel, "Count").Text = count;
-            Assert.Equal(expected, Ui.Answer(DialogResult.OK, () => Ui.Call(panel, "OK_Click")));
-            return panel;
-        }
-
         [Fact]
         public void StockInMakesEightDigitNumbers()
         {
-            FaPiaoIn panel = StockIn("1", "5", "已入库 5 张发票！");
+            FaPiaoIn panel = Ui.StockIn("0", "113010", "1", "5", "已入库 5 张发票！");
             Assert.Equal("00000001,00000002,00000003,00000004,00000005",
                 Ui.Scalar("select group_concat(InvoiceNumber) from Invoice where InvoiceKind=0 and InvoiceState=0 and InvoiceDaiMa='113010'"));
             Assert.Equal(5, Ui.Get<DataGridView>(panel, "dataGridView1").RowCount);
@@ -34,9 +23,9 @@ namespace hospital.Tests
         [Fact]
         public void ExistingNumberOrBadInputIsRefused()
         {
-            StockIn("1", "5", "已入库 5 张发票！");
-            StockIn("2", "3", "发票号码 00000002 已经存在，未入库！");
-            StockIn("x", "3", "请输入发票代码、数字的起始号码和数量！");
+            Ui.StockIn("0", "113010", "1", "5", "已入库 5 张发票！");
+            Ui.StockIn("0", "113010", "2", "3", "发票号码 00000002 已经存在，未入库！");
+            Ui.StockIn("0", "113010", "x", "3", "请输入发票代码、数字的起始号码和数量！");
             Assert.Equal(5L, Ui.Scalar("select count(*) from Invoice"));
         }
 

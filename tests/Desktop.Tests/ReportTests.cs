@@ -17,8 +17,8 @@ namespace hospital.Tests
             // The invoices go in, out and void through the program's own screens, so that they carry the dates those screens store.
             Ui.FreshDb();
             MainForm.USERNAME = "admin";
-            StockIn("0", "113010", "3");
-            StockIn("1", "113020", "1");
+            Ui.StockIn("0", "113010", "1", "3", "已入库 3 张发票！");
+            Ui.StockIn("1", "113020", "1", "1", "已入库 1 张发票！");
             Ui.Scalar("INSERT INTO Invoice (InvoiceKind, InvoiceDaiMa, InvoiceNumber, InvoiceState, InDate) VALUES (1,'113020','00000002',0,'2000-01-01')");
             Issue(new MenZhenShouFei(), "12.5");
             Issue(new ZhuYuanShouFei(), "100");
@@ -34,16 +34,6 @@ namespace hospital.Tests
         {
             Environment.CurrentDirectory = home;
             Directory.Delete(work, true);
-        }
-
-        static void StockIn(string kind, string daiMa, string count)
-        {
-            FaPiaoIn.FAPIAOKIND = kind;
-            FaPiaoIn panel = Ui.Open(new FaPiaoIn());
-            Ui.Get<TextBox>(panel, "DaiMa").Text = daiMa;
-            Ui.Get<TextBox>(panel, "StartNumber").Text = "1";
-            Ui.Get<TextBox>(panel, "Count").Text = count;
-            Ui.Answer(DialogResult.OK, () => Ui.Call(panel, "OK_Click"));
         }
 
         static void Issue(UserControl panel, string xiYao)

@@ -47,6 +47,18 @@ namespace hospital.Tests
             return (T)root.Controls.Find(name, true).Single();
         }
 
+        /// <summary>Stocks invoices of one kind and code through 发票入库 and checks the messages it shows.</summary>
+        public static FaPiaoIn StockIn(string kind, string daiMa, string first, string count, params string[] expected)
+        {
+            FaPiaoIn.FAPIAOKIND = kind;
+            FaPiaoIn panel = Open(new FaPiaoIn());
+            Get<TextBox>(panel, "DaiMa").Text = daiMa;
+            Get<TextBox>(panel, "StartNumber").Text = first;
+            Get<TextBox>(panel, "Count").Text = count;
+            Xunit.Assert.Equal(expected, Answer(DialogResult.OK, () => Call(panel, "OK_Click")));
+            return panel;
+        }
+
         /// <summary>Runs a private event handler such as OK_Click, of the screen or of its base class.</summary>
         public static void Call(object target, string handler)
         {
