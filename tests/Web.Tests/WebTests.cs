@@ -90,6 +90,7 @@ namespace Web.Tests
         {
             Assert.Equal(HttpStatusCode.OK, site.StaffBuilt);
             var c = site.CreateClient();
+            Assert.Equal(HttpStatusCode.OK, (await c.GetAsync("/Staff/buildDbStaff")).StatusCode);
             Assert.Contains("<li>Cardiologist</li>", await c.GetStringAsync("/Staff/Services"));
             Assert.Equal(3, JArray.Parse(await c.GetStringAsync("/Staff/GetSpecialities")).Count);
             var r = await c.PostAsync("/Staff/GetDoctors", new StringContent("1", Encoding.UTF8, "application/json"));

@@ -225,6 +225,7 @@ namespace hospital.Controllers
                         {
                             // Добавляем заявку в базу данных
                             appointment.UserLogin = User.Identity.Name;
+                            appointment.DoctorName = doctor.Name;
                             db.Appointments.Add(appointment);
                             await db.SaveChangesAsync();
 

@@ -38,12 +38,15 @@ namespace hospital.Controllers
             return buildJsonResponse(doctors);
         }
         public async Task<IActionResult> buildDbStaff(){
+            // Each list is loaded only into an empty table, so a repeated call adds nothing.
+            if (!await db.Specialities.AnyAsync())
             using(StreamReader sr = new StreamReader("App_Data/specialities.json"))
             {
                 List<Speciality> specialities = JsonConvert.DeserializeObject<List<Speciality>>(sr.ReadToEnd());
                 db.Specialities.AddRange(specialities);
                 await db.SaveChangesAsync();
             }
+            if (!await db.Doctors.AnyAsync())
             using(StreamReader sr = new StreamReader("App_Data/doctors.json"))
             {
                 List<Doctor> doctors = JsonConvert.DeserializeObject<List<Doctor>>(sr.ReadToEnd());
