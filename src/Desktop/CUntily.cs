@@ -407,6 +407,7 @@ namespace hospital
             }
             catch (Exception es)
             {
+                DBClose();
                 MessageBox.Show(es.ToString());
             }
         }
@@ -549,6 +550,8 @@ namespace hospital
                 recorcount = DBReader.GetInt32(0);
 
             }
+            DBReader.Close();
+            DBClose();
             return recorcount;
 
         }
@@ -577,6 +580,8 @@ namespace hospital
                 jine = DBReader.GetDouble(0).ToString("f2");
 
             }
+            DBReader.Close();
+            DBClose();
             return jine;
 
         }

@@ -161,6 +161,8 @@ namespace hospital
         public MainForm() 
 		{ 
 			InitializeComponent(); 
+			// A view taken out of Panel2 is never shown again, so its window handles are released.
+			splitContainer1.Panel2.ControlRemoved += delegate(object sender, ControlEventArgs e) { e.Control.Dispose(); };
 		} 
 		#region Dispose
 		/// <summary>
@@ -1399,10 +1401,14 @@ namespace hospital
 					{   
 						//备份到所选位置及系统目录
 						System.IO.File.Copy(APath+"hospital.mdb", bakfile.FileName, true);
-						// This runs only if the copy to the chosen file succeeded. A failure in
-						// either copy is reported by the same message, and the copy in the system
-						// folder is overwritten on every backup.
-						System.IO.File.Copy(APath+"hospital.mdb", System.Environment.GetFolderPath(System.Environment.SpecialFolder.System)+"/hospital_bak.mdb", true);
+						// This runs only if the copy to the chosen file succeeded, and it overwrites
+						// the earlier copy in the system folder. The backup already stands in the
+						// chosen file, so a refused write here is not reported as a failed backup.
+						try
+						{
+							System.IO.File.Copy(APath+"hospital.mdb", System.Environment.GetFolderPath(System.Environment.SpecialFolder.System)+"/hospital_bak.mdb", true);
+						}
+						catch (UnauthorizedAccessException) { }
 					} 
 					catch(Exception ex) 
 					{    
@@ -1595,8 +1601,13 @@ namespace hospital
 					//备份到所选位置及系统目录
 					System.IO.File.Copy(APath+"hospital.mdb", bakfile.FileName, true);
 					// Runs only after the copy to the chosen file succeeded, and it overwrites the
-					// earlier copy in the system folder.
-					System.IO.File.Copy(APath+"hospital.mdb", System.Environment.GetFolderPath(System.Environment.SpecialFolder.System)+"/hospital_bak.mdb", true);
+					// earlier copy in the system folder. The backup already stands in the chosen
+					// file, so a refused write here is not reported as a failed backup.
+					try
+					{
+						System.IO.File.Copy(APath+"hospital.mdb", System.Environment.GetFolderPath(System.Environment.SpecialFolder.System)+"/hospital_bak.mdb", true);
+					}
+					catch (UnauthorizedAccessException) { }
 				} 
 				catch(Exception ex) 
 				{    
@@ -1667,9 +1678,9 @@ namespace hospital
 		
 		private void Help_Click(object sender, System.EventArgs e)
 		{
-			// This is a relative path, resolved against the current working directory. The shell
-			// opens it with the viewer registered for .chm files.
-			System.Diagnostics.Process.Start("help.chm");
+			// help.chm beside the program, whatever the working folder. The shell opens it with
+			// the viewer registered for .chm files.
+			System.Diagnostics.Process.Start(AppDomain.CurrentDomain.BaseDirectory + "help.chm");
 		}
 	}
 }

@@ -112,9 +112,7 @@ namespace hospital
                 xlsApp.Cells[3, 5] = "开票日期";
                 xlsApp.Cells[3, 6] = "开票人";
                 xlsApp.Cells[3, 7] = "备注";
-                // One connection serves both detail queries. Each reader is closed before the next
-                // command uses the connection, and the connection is closed only after the
-                // inpatient reader.
+                // Each detail query opens the connection and closes it after its reader.
                 U.DBOpen();
                 OleDbCommand com = new OleDbCommand(Liu, U.DBConnection);
                 r = com.ExecuteReader();
@@ -133,6 +131,7 @@ namespace hospital
                     i++;
                 }
                 r.Close();
+                U.DBClose();
                 // The total row sits directly under the last data row, at liCount + 4.
                 Rang = xlsSheet.get_Range(xlsApp.Cells[liCount + 4, 1], xlsApp.Cells[liCount + 4, 7]);
                 Rang.Merge(0);
@@ -190,6 +189,7 @@ namespace hospital
                 xlsApp.Cells[3, 5] = "开票日期";
                 xlsApp.Cells[3, 6] = "开票人";
                 xlsApp.Cells[3, 7] = "备注";
+                U.DBOpen();
                 OleDbCommand cmd1 = new OleDbCommand(Liu, U.DBConnection);
                 rs = cmd1.ExecuteReader();
                 i = 4;

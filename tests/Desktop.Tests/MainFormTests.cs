@@ -32,10 +32,15 @@ namespace hospital.Tests
         {
             MainForm main = Ui.Open(new MainForm());
             TreeNode node = Ui.Get<TreeView>(main, "treeView1").Nodes[1].Nodes[0].Nodes[1];
-            main.GetType().GetMethod("treeView1_NodeMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            Action click = () => main.GetType().GetMethod("treeView1_NodeMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                 .Invoke(main, new object[] { null, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0) });
+            click();
             Assert.Equal("1", FaPiaoIn.FAPIAOKIND);
-            Assert.IsType<FaPiaoIn>(Ui.Get<SplitContainer>(main, "splitContainer1").Panel2.Controls.Cast<Control>().Single());
+            Control view = Ui.Get<SplitContainer>(main, "splitContainer1").Panel2.Controls.Cast<Control>().Single();
+            Assert.IsType<FaPiaoIn>(view);
+            // The next view replaces it, and the replaced one gives back its window handles.
+            click();
+            Assert.True(view.IsDisposed);
             main.Close();
         }
 

@@ -61,7 +61,10 @@ namespace hospital.Tests
         {
             InvoiceMingXi screen = Ui.Open(new InvoiceMingXi());
             Range(screen);
+            int handles = Directory.GetFileSystemEntries("/proc/self/fd").Length;
             Ui.Call(screen, "Find_Click");
+            // The record counts and sums close their connections: no file handle stays open.
+            Assert.Equal(handles, Directory.GetFileSystemEntries("/proc/self/fd").Length);
             var grid = Ui.Get<DataGridView>(screen, "dataGridView1");
             Assert.Equal(new[] { "上期结余 0 1 1", "购进数量 3 1 4", "使用数量 1 1 2", "开据金额 12.50 100.00 112.50", "作废数量 1 0 1", "结余数量 1 1 2" },
                 grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))));
@@ -75,7 +78,9 @@ namespace hospital.Tests
         {
             ReportData form = Ui.Open(new ReportData());
             Range(form);
+            int handles = Directory.GetFileSystemEntries("/proc/self/fd").Length;
             Ui.Answer(DialogResult.Yes, () => Ui.Call(form, "MakeReport_Click"));
+            Assert.Equal(handles, Directory.GetFileSystemEntries("/proc/self/fd").Length);
             string[] menZhen = Sheet("门诊发票使用情况明细表");
             Assert.Equal("门诊发票\t113010\t00000001\t12.50\t" + DateTime.Today.ToString("yyyy-MM-dd") + "\t管理员\t", menZhen[3]);
             Assert.Equal("门诊发票\t113010\t00000002\t0.00\t" + DateTime.Today.ToString("yyyy-MM-dd") + "\t\t作废", menZhen[4]);
