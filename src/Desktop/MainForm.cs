@@ -40,8 +40,8 @@ namespace hospital
 		private System.Windows.Forms.ToolStripMenuItem Menu_ZuoFei_List;
 		private System.Windows.Forms.ToolStripMenuItem Menu_MingXi;
 		private System.Windows.Forms.ToolStripMenuItem 档案管理ToolStripMenuItem;
-		private System.Windows.Forms.ToolStripMenuItem CarInformation;
-		private System.Windows.Forms.ToolStripMenuItem JiJiaQiInformation;
+		private System.Windows.Forms.ToolStripMenuItem Menu_Invoice_In;
+		private System.Windows.Forms.ToolStripMenuItem Menu_Invoice_ShouFei;
 		private System.Windows.Forms.ToolStripMenuItem 设置ToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem Menu_Hospital;
 		private System.Windows.Forms.ToolStripMenuItem Menu_KeShi;
@@ -151,10 +151,10 @@ namespace hospital
 		TreeNode InvoiceLiuShui = new TreeNode("发票开据明细表");
 		TreeNode InvoiceZuoFeiList = new TreeNode("作废发票列表");
 		TreeNode InvoiceMingXi = new TreeNode("发票使用情况统计表");
-		TreeNode ReportDate = new TreeNode("生成综合报表");
+		TreeNode ReportData = new TreeNode("生成综合报表");
 		
 		TreeNode DataWeiHu = new TreeNode("数据维护");
-		TreeNode DataBakcup = new TreeNode("数据备份");
+		TreeNode DataBackup = new TreeNode("数据备份");
 		TreeNode DataInit = new TreeNode("数据初始化");
 		TreeNode DataRar = new TreeNode("数据压缩与修复"); 
 		//构造函数
@@ -206,10 +206,10 @@ namespace hospital
 			this.Menu_ZuoFei_List = new System.Windows.Forms.ToolStripMenuItem();
 			this.Menu_MingXi = new System.Windows.Forms.ToolStripMenuItem();
 			this.档案管理ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.CarInformation = new System.Windows.Forms.ToolStripMenuItem();
+			this.Menu_Invoice_In = new System.Windows.Forms.ToolStripMenuItem();
 			this.Menu_MenZhen_In = new System.Windows.Forms.ToolStripMenuItem();
 			this.Menu_ZhuYuan_In = new System.Windows.Forms.ToolStripMenuItem();
-			this.JiJiaQiInformation = new System.Windows.Forms.ToolStripMenuItem();
+			this.Menu_Invoice_ShouFei = new System.Windows.Forms.ToolStripMenuItem();
 			this.Menu_MenZhen_ShouFei = new System.Windows.Forms.ToolStripMenuItem();
 			this.Menu_ZhuYuan_ShouFei = new System.Windows.Forms.ToolStripMenuItem();
 			this.Menu_Invoice_ZuoFei = new System.Windows.Forms.ToolStripMenuItem();
@@ -424,23 +424,23 @@ namespace hospital
 			// 档案管理ToolStripMenuItem
 			// 
 			this.档案管理ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-				this.CarInformation,
-				this.JiJiaQiInformation,
+				this.Menu_Invoice_In,
+				this.Menu_Invoice_ShouFei,
 				this.Menu_Invoice_ZuoFei});
 			this.档案管理ToolStripMenuItem.Name = "档案管理ToolStripMenuItem";
 			this.档案管理ToolStripMenuItem.Size = new System.Drawing.Size(65, 20);
 			this.档案管理ToolStripMenuItem.Text = "发票管理";
 			// 
-			// CarInformation
+			// Menu_Invoice_In
 			// 
-			this.CarInformation.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.Menu_Invoice_In.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 				this.Menu_MenZhen_In,
 				this.Menu_ZhuYuan_In});
-			this.CarInformation.Image = ((System.Drawing.Image)(resources.GetObject("CarInformation.Image")));
-			this.CarInformation.Name = "CarInformation";
-			this.CarInformation.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.A)));
-			this.CarInformation.Size = new System.Drawing.Size(157, 22);
-			this.CarInformation.Text = "发票入库";
+			this.Menu_Invoice_In.Image = ((System.Drawing.Image)(resources.GetObject("Menu_Invoice_In.Image")));
+			this.Menu_Invoice_In.Name = "Menu_Invoice_In";
+			this.Menu_Invoice_In.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.A)));
+			this.Menu_Invoice_In.Size = new System.Drawing.Size(157, 22);
+			this.Menu_Invoice_In.Text = "发票入库";
 			// 
 			// Menu_MenZhen_In
 			// 
@@ -456,16 +456,16 @@ namespace hospital
 			this.Menu_ZhuYuan_In.Text = "住院发票";
 			this.Menu_ZhuYuan_In.Click += new System.EventHandler(this.Menu_ZhuYuan_In_Click);
 			// 
-			// JiJiaQiInformation
+			// Menu_Invoice_ShouFei
 			// 
-			this.JiJiaQiInformation.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.Menu_Invoice_ShouFei.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 				this.Menu_MenZhen_ShouFei,
 				this.Menu_ZhuYuan_ShouFei});
-			this.JiJiaQiInformation.Image = ((System.Drawing.Image)(resources.GetObject("JiJiaQiInformation.Image")));
-			this.JiJiaQiInformation.Name = "JiJiaQiInformation";
-			this.JiJiaQiInformation.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.S)));
-			this.JiJiaQiInformation.Size = new System.Drawing.Size(157, 22);
-			this.JiJiaQiInformation.Text = "开据发票";
+			this.Menu_Invoice_ShouFei.Image = ((System.Drawing.Image)(resources.GetObject("Menu_Invoice_ShouFei.Image")));
+			this.Menu_Invoice_ShouFei.Name = "Menu_Invoice_ShouFei";
+			this.Menu_Invoice_ShouFei.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.S)));
+			this.Menu_Invoice_ShouFei.Size = new System.Drawing.Size(157, 22);
+			this.Menu_Invoice_ShouFei.Text = "开据发票";
 			// 
 			// Menu_MenZhen_ShouFei
 			// 
@@ -1252,10 +1252,10 @@ namespace hospital
 			TongJiInvoice.Nodes.Add(InvoiceLiuShui);
 			TongJiInvoice.Nodes.Add(this.InvoiceZuoFeiList);
 			TongJiInvoice.Nodes.Add(this.InvoiceMingXi);
-			TongJiInvoice.Nodes.Add(ReportDate);
+			TongJiInvoice.Nodes.Add(ReportData);
 			
 			treeView1.Nodes.Add(DataWeiHu);
-			DataWeiHu.Nodes.Add(DataBakcup);
+			DataWeiHu.Nodes.Add(DataBackup);
 			// Data initialization and the four admin menu items are shown only here; the designer
 			// leaves those menu items invisible. Adding DataInit at this point keeps it between
 			// backup and compaction in the tree.
@@ -1281,15 +1281,15 @@ namespace hospital
 				// Panel2 holds one view at a time, so the previous view is removed before the new
 				// one is added.
 				splitContainer1.Panel2.Controls.Clear();
-                MenZhenShouFei Form3 = new MenZhenShouFei();
-				splitContainer1.Panel2.Controls.Add(Form3);
+                MenZhenShouFei MenZhenShouFei1 = new MenZhenShouFei();
+				splitContainer1.Panel2.Controls.Add(MenZhenShouFei1);
 			}
 			else 
 			if (e.Node == ZhuYuanOut)
 			{
 				splitContainer1.Panel2.Controls.Clear();
-                ZhuYuanShouFei Form9 = new ZhuYuanShouFei();
-				splitContainer1.Panel2.Controls.Add(Form9);
+                ZhuYuanShouFei ZhuYuanShouFei1 = new ZhuYuanShouFei();
+				splitContainer1.Panel2.Controls.Add(ZhuYuanShouFei1);
 			}
 			else 
 			if (e.Node == DanWeiName)
@@ -1315,8 +1315,8 @@ namespace hospital
 			if (e.Node == UpdatePWD)
 			{
 				splitContainer1.Panel2.Controls.Clear();
-				PWD Form6 = new PWD();
-				splitContainer1.Panel2.Controls.Add(Form6);
+				PWD PWD1 = new PWD();
+				splitContainer1.Panel2.Controls.Add(PWD1);
 			}
 			 
 			else
@@ -1332,8 +1332,8 @@ namespace hospital
 				// The static kind must be set before the view is created: "0" is outpatient and
 				// "1" is inpatient. Every place that opens FaPiaoIn keeps this order.
 				FaPiaoIn.FAPIAOKIND="0";//门诊发票 
-				FaPiaoIn Form8 = new FaPiaoIn ();
-				splitContainer1.Panel2.Controls.Add(Form8);
+				FaPiaoIn FaPiaoIn1 = new FaPiaoIn ();
+				splitContainer1.Panel2.Controls.Add(FaPiaoIn1);
 			}
 			else
 			if (e.Node == ZhuYuanIn)
@@ -1341,8 +1341,8 @@ namespace hospital
 				
 				splitContainer1.Panel2.Controls.Clear();				
 				FaPiaoIn.FAPIAOKIND="1";//住院发票 
-				FaPiaoIn Form7 = new FaPiaoIn ();
-				splitContainer1.Panel2.Controls.Add(Form7);
+				FaPiaoIn FaPiaoIn2 = new FaPiaoIn ();
+				splitContainer1.Panel2.Controls.Add(FaPiaoIn2);
 			}
 			else
 			if (e.Node == ZuoFeiInvoice)
@@ -1368,8 +1368,8 @@ namespace hospital
 			if (e.Node == InvoiceLiuShui)
 			{
 				splitContainer1.Panel2.Controls.Clear();
-				LiuShui Form14 = new LiuShui();
-				splitContainer1.Panel2.Controls.Add(Form14);
+				LiuShui LiuShui1 = new LiuShui();
+				splitContainer1.Panel2.Controls.Add(LiuShui1);
 			}
 			else
 			if (e.Node == this.InvoiceZuoFeiList)
@@ -1386,7 +1386,7 @@ namespace hospital
 				splitContainer1.Panel2.Controls.Add(InvoiceMingXi2);
 			}
 			else
-			if (e.Node == DataBakcup)
+			if (e.Node == DataBackup)
 			{
 				 //数据库备份
 			 	string APath = AppDomain.CurrentDomain.BaseDirectory; //获取应用程序执行路径
@@ -1464,7 +1464,7 @@ namespace hospital
 				DataInitForm.ShowDialog();
 			}
 			else
-				if (e.Node == ReportDate)
+				if (e.Node == ReportData)
 			{
 				ReportData ReportDataForm = new ReportData();
 				ReportDataForm.ShowDialog();
@@ -1479,30 +1479,30 @@ namespace hospital
 		{
 			splitContainer1.Panel2.Controls.Clear();
 			FaPiaoIn.FAPIAOKIND="0";//门诊发票 
-			FaPiaoIn Form8 = new FaPiaoIn ();
-			splitContainer1.Panel2.Controls.Add(Form8);
+			FaPiaoIn FaPiaoIn1 = new FaPiaoIn ();
+			splitContainer1.Panel2.Controls.Add(FaPiaoIn1);
 		}
 		
 		private void Menu_ZhuYuan_In_Click(object sender, System.EventArgs e)
 		{
 			splitContainer1.Panel2.Controls.Clear();				
 			FaPiaoIn.FAPIAOKIND="1";//住院发票 
-			FaPiaoIn Form7 = new FaPiaoIn ();
-			splitContainer1.Panel2.Controls.Add(Form7);
+			FaPiaoIn FaPiaoIn2 = new FaPiaoIn ();
+			splitContainer1.Panel2.Controls.Add(FaPiaoIn2);
 		}
 		
 		private void Menu_MenZhen_ShouFei_Click(object sender, System.EventArgs e)
 		{
 			splitContainer1.Panel2.Controls.Clear();
-            MenZhenShouFei Form3 = new MenZhenShouFei();
-			splitContainer1.Panel2.Controls.Add(Form3);
+            MenZhenShouFei MenZhenShouFei1 = new MenZhenShouFei();
+			splitContainer1.Panel2.Controls.Add(MenZhenShouFei1);
 		}
 		
 		private void Menu_ZhuYuan_ShouFei_Click(object sender, System.EventArgs e)
 		{
 			splitContainer1.Panel2.Controls.Clear();
-            ZhuYuanShouFei Form9 = new ZhuYuanShouFei();
-			splitContainer1.Panel2.Controls.Add(Form9);
+            ZhuYuanShouFei ZhuYuanShouFei1 = new ZhuYuanShouFei();
+			splitContainer1.Panel2.Controls.Add(ZhuYuanShouFei1);
 		}
 		
 		private void Menu_Invoice_ZuoFei_Click(object sender, System.EventArgs e)
@@ -1527,8 +1527,8 @@ namespace hospital
 		private void Menu_LiuShui_Click(object sender, System.EventArgs e)
 		{
 			splitContainer1.Panel2.Controls.Clear();
-			LiuShui Form14 = new LiuShui();
-			splitContainer1.Panel2.Controls.Add(Form14);
+			LiuShui LiuShui1 = new LiuShui();
+			splitContainer1.Panel2.Controls.Add(LiuShui1);
 		}
 		
 		private void Menu_ZuoFei_List_Click(object sender, System.EventArgs e)
@@ -1573,8 +1573,8 @@ namespace hospital
 		private void Menu_PWD_Click(object sender, System.EventArgs e)
 		{
 			splitContainer1.Panel2.Controls.Clear();
-			PWD Form6 = new PWD();
-			splitContainer1.Panel2.Controls.Add(Form6);
+			PWD PWD1 = new PWD();
+			splitContainer1.Panel2.Controls.Add(PWD1);
 		}
 		
 		private void Menu_Print_Click(object sender, System.EventArgs e)
@@ -1584,7 +1584,7 @@ namespace hospital
 		}
 		
 		/// <summary>
-		/// Same steps as the DataBakcup branch of the tree handler; keep the two in step.
+		/// Same steps as the DataBackup branch of the tree handler; keep the two in step.
 		/// </summary>
 		private void Menu_DataBak_Click(object sender, System.EventArgs e)
 		{
