@@ -328,8 +328,6 @@ namespace hospital
         {
             string lenstr = _number.ToString();
 
-            int all_len = lenstr.Length;
-
             while (lenstr.Length < 8)
             {
                 lenstr = "0" + lenstr;

@@ -31,7 +31,7 @@ namespace hospital
         public InvoiceMingXi()
         {
             InitializeComponent();
-            this.Dock = DockStyle.Fill;;
+            this.Dock = DockStyle.Fill;
         }
 
         private void InvoiceMingXi_Load(object sender, System.EventArgs e)
