@@ -11,15 +11,13 @@ namespace hospital.App_Code
         public string FilePath {get;}
         static private string template = "Appointment #${{ID}}\n\nDate of appointment: ${{DATE}}\nTime of appointment: ${{TIME}}\nDoctor: ${{DOCTOR}}\nName of the patient: ${{NAME}}\nPhone of the patient: ${{PHONE}}\nMessage to the doctor about patient's complaints: ${{MESSAGE}}";
         public AppointmentFileStore(int Id, string DoctorName, string Login){
-            string templateInst="";
             string writeReady="";
             IsValid = false;
             string filePath = Path.Combine(_rootPath, Path.GetFileName(Login));
             if(!Directory.Exists(filePath)){
                 Directory.CreateDirectory(filePath);
             }
-            templateInst = string.Copy(template);
-            writeReady = templateInst.Replace("${{ID}}", Id.ToString());
+            writeReady = template.Replace("${{ID}}", Id.ToString());
             writeReady = writeReady.Replace("${{DOCTOR}}", DoctorName);
             filePath = Path.Combine(filePath, Path.GetFileName("app"+Id.ToString()));
             if(!File.Exists(filePath)){ 

@@ -92,8 +92,8 @@ namespace hospital.Controllers
             {
                 ModelState.AddModelError(nameof(changeTimeModel.DateTimeOfApp), "New Datetime is invalid");
             }
-            var errorMassage = ModelState.Values.SelectMany(v => v.Errors.Select(b => b.ErrorMessage));
-            return buildJsonResponse(errorMassage, true);
+            var errorMessage = ModelState.Values.SelectMany(v => v.Errors.Select(b => b.ErrorMessage));
+            return buildJsonResponse(errorMessage, true);
         }
 
         [HttpPost]
@@ -160,8 +160,8 @@ namespace hospital.Controllers
                 ModelState.AddModelError(nameof(changeTimeModel.DateTimeOfApp), "New Datetime is invalid");
                 _logger.LogCritical("dateTime {date} is Invalid", changeTimeModel.DateTimeOfApp);
             }
-            var errorMassage = ModelState.Values.SelectMany(v => v.Errors.Select(b => b.ErrorMessage));
-            return buildJsonResponse(errorMassage, true);
+            var errorMessage = ModelState.Values.SelectMany(v => v.Errors.Select(b => b.ErrorMessage));
+            return buildJsonResponse(errorMessage, true);
         }
 
         [HttpPost]
