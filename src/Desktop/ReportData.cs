@@ -30,9 +30,9 @@ namespace hospital
             CUntily U = new CUntily();
             //启动Excel程序.
             Excel.Application xlsApp;
-            Excel.Workbook objBookCopy;
+            Excel.Workbook objBook;
             Excel._Worksheet xlsSheet;
-            Excel._Worksheet TitleSheet;
+            Excel._Worksheet ZhuYuanSheet;
             Excel._Worksheet Total;
             Excel.Range Rang;
             int liCount;
@@ -53,14 +53,14 @@ namespace hospital
                     MessageBox.Show("无法启动Excel！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                objBookCopy = xlsApp.Workbooks.Add(Missing.Value);
+                objBook = xlsApp.Workbooks.Add(Missing.Value);
                 // A newly added workbook has its first sheet active, so this is the outpatient
                 // sheet that the first block fills.
                 xlsSheet = (Excel._Worksheet)xlsApp.ActiveSheet;
                 // Indexes 2 and 3 require the new workbook to hold at least three sheets.
-                TitleSheet = (Excel._Worksheet)objBookCopy.Worksheets[2];
-                TitleSheet.Name = "住院发票使用情况明细表";
-                Total = (Excel._Worksheet)objBookCopy.Worksheets[3];
+                ZhuYuanSheet = (Excel._Worksheet)objBook.Worksheets[2];
+                ZhuYuanSheet.Name = "住院发票使用情况明细表";
+                Total = (Excel._Worksheet)objBook.Worksheets[3];
                 Total.Name = "发票使用情况统计表";
                 xlsSheet.Name = "门诊发票使用情况明细表";
                 // Excel is shown before filling, and it is left open at the end so the user can
@@ -146,11 +146,11 @@ namespace hospital
                 xlsApp.Cells[liCount + 4, 1] = "合计： 共有 " + liCount + " 张发票  开据张数：" + li1 + "   作废张数：" + li2.ToString() + "        开据金额： " + U.GetLiuShuiJinE("InvoiceKind=0 and OutDate>=#" + StartDate.Value.ToString("yyyy-MM-dd") + "# and OutDate<=#" + EndDate.Value.ToString("yyyy-MM-dd") + "#")  + " 元";
                 // The inpatient sheet has to be active before its cells are written. Otherwise
                 // they would overwrite the outpatient sheet.
-                TitleSheet.Activate();
+                ZhuYuanSheet.Activate();
 
                 // Same query as the outpatient one, with InvoiceKind=1.
                 Liu = "select InvoiceName,InvoiceDaiMa,InvoiceNumber,HeJi,mid(OutDate,1,10),UserRealName,beizhu from InvoiceUseQingKuang where InvoiceKind=1 and OutDate>=#" +StartDate.Value.ToString("yyyy-MM-dd") + "# and OutDate<=#" + EndDate.Value.ToString("yyyy-MM-dd") + "#";
-                Rang = TitleSheet.get_Range(xlsApp.Cells[1, 1], xlsApp.Cells[1, 7]);
+                Rang = ZhuYuanSheet.get_Range(xlsApp.Cells[1, 1], xlsApp.Cells[1, 7]);
                 Rang.Merge(0);
                 Rang.HorizontalAlignment = Excel.XlVAlign.xlVAlignCenter;
                 Rang.VerticalAlignment = Excel.XlVAlign.xlVAlignCenter;
@@ -160,7 +160,7 @@ namespace hospital
                 Rang.RowHeight = 40;
                 Rang.Font.Name = "黑体";
                 xlsApp.Cells[1, 1] = "住院发票使用情况明细表";
-                Rang = TitleSheet.get_Range(xlsApp.Cells[2, 1], xlsApp.Cells[2, 7]);
+                Rang = ZhuYuanSheet.get_Range(xlsApp.Cells[2, 1], xlsApp.Cells[2, 7]);
                 Rang.Merge(0);
                 Rang.HorizontalAlignment = Excel.XlVAlign.xlVAlignCenter;
                 Rang.VerticalAlignment = Excel.XlVAlign.xlVAlignCenter;
@@ -168,7 +168,7 @@ namespace hospital
                 Rang.RowHeight = 20;
                 xlsApp.Cells[2, 1] = "单位名称："+U.GetHospitalName() + "    使用时间："+StartDate.Value.ToString("yyyy-MM-dd") +"至"+ EndDate.Value.ToString("yyyy-MM-dd") +"       报表日期："+System.DateTime.Now.ToString("yyyy-MM-dd");
                 liCount = U.GetRecordCount("InvoiceKind=1 and OutDate>=#" + StartDate.Value.ToString("yyyy-MM-dd") + "# and OutDate<=#" + EndDate.Value.ToString("yyyy-MM-dd") + "#","InvoiceUseQingKuang");
-                Rang = TitleSheet.get_Range(xlsApp.Cells[3, 1], xlsApp.Cells[liCount + 3, 7]);
+                Rang = ZhuYuanSheet.get_Range(xlsApp.Cells[3, 1], xlsApp.Cells[liCount + 3, 7]);
                 Rang.Font.Size = 10;
                 Rang.RowHeight = 17;
                 Rang.HorizontalAlignment = Excel.XlVAlign.xlVAlignCenter;
@@ -206,7 +206,7 @@ namespace hospital
                 }
                 rs.Close();
                 U.DBClose();
-                Rang = TitleSheet.get_Range(xlsApp.Cells[liCount + 4, 1], xlsApp.Cells[liCount + 4, 7]);
+                Rang = ZhuYuanSheet.get_Range(xlsApp.Cells[liCount + 4, 1], xlsApp.Cells[liCount + 4, 7]);
                 Rang.Merge(0);
                 Rang.Font.Size = 10;
                 Rang.RowHeight = 20;
